@@ -30,12 +30,14 @@ namespace MOPE
         }
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            // Convert.ToInt32 throws on non-numeric or out-of-range text and treats empty text as
-            // zero, so the handler stops there.
-            int a0 = Convert.ToInt32(this.a0.Text);
-            int a1 = Convert.ToInt32(this.a1.Text);
-            int a2 = Convert.ToInt32(this.a2.Text);
-            int a3 = Convert.ToInt32(this.a3.Text);
+            // Empty, non-numeric or out-of-range text leaves a message in the log instead of a plan.
+            int a0, a1, a2, a3;
+            if (!int.TryParse(this.a0.Text, out a0) || !int.TryParse(this.a1.Text, out a1) ||
+                !int.TryParse(this.a2.Text, out a2) || !int.TryParse(this.a3.Text, out a3))
+            {
+                log.Text = "Коефіцієнти a0, a1, a2, a3 мають бути цілими числами";
+                return;
+            }
             // генерація ПФЕ(повний факторний експеримент)
             Random rnd = new Random();
             int[] x1 = new int[8];
